@@ -599,7 +599,8 @@ namespace PribeZa
         private event PropertyChangedEventHandler _propertyChanged;
     
         /// <summary>
-        /// Serialized along with the data, so the state and tracking flag travel with the object.
+        /// Serialized along with the data, so the state travels with the object. The tracking flag
+        /// does not; OnDeserializedMethod turns it on.
         /// </summary>
         [DataMember]
         public ObjectChangeTracker ChangeTracker
