@@ -141,6 +141,7 @@ namespace PribeZa.Tests
             swapped.State = ObjectState.Unchanged;
             Assert.Equal(ObjectState.Deleted, swapped.State);
         }
+
         [Theory]
         [MemberData(nameof(EntityClasses))]
         public void A_DataContractSerializer_round_trip_keeps_values_State_and_shared_references(string entityClass)

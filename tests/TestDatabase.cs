@@ -33,7 +33,7 @@ namespace PribeZa.Tests
 
         public static string ConnectionString(string file)
         {
-            return "metadata=res://PribeZa/PribeZa.csdl|res://PribeZa/PribeZa.ssdl|res://PribeZa/PribeZa.msl;provider=System.Data.SQLite.EF6;provider connection string=\"data source=" + file + "\"";
+            return "metadata=res://PribeZa/PribeZa.csdl|res://PribeZa/PribeZa.ssdl|res://PribeZa/PribeZa.msl;provider=" + SQLiteDbConfiguration.ProviderInvariantName + ";provider connection string=\"data source=" + file + "\"";
         }
 
         /// <summary>
